@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Linq;
+using TaleWorlds.Core;
+using TaleWorlds.Library;
+using TaleWorlds.MountAndBlade;
+using TaleWorlds.CampaignSystem;
+using TaleWorlds.CampaignSystem.SandBox.GameComponents.Map;
+
+namespace OnlyNormalQualityLoot
+{
+    public class Main : MBSubModuleBase
+    {
+        protected override void OnBeforeInitialModuleScreenSetAsRoot()
+        {
+            InformationManager.DisplayMessage(new InformationMessage("Only Normal Quality Loot", Color.FromUint(0xff42d472)));
+        }
+
+        protected override void OnGameStart(Game game, IGameStarter gameStarterObject)
+        {
+            if (game.GameType is Campaign)
+            {
+                gameStarterObject.AddModel(new NormalQualityLootModel());
+            }
+        }
+    }
+
+    /// <summary>
+    /// Campaign battle reward model that picks looted items by weighted chance. The surrounding
+    /// model sees only an item with no quality modifier.
+    /// </summary>
+    class NormalQualityLootModel : DefaultBattleRewardModel
+    {
+        public override EquipmentElement GetLootedItemFromTroop(CharacterObject character, float targetValue)
+        {
+            Equipment randomElement = character.AllEquipments.GetRandomElement();
+            List<ItemObject> list = new List<ItemObject>();
+
+            // Checks equipment slots 0 to 11 of one randomly chosen equipment set.
+            for (int i = 0; i < 12; i++)
+            {
+                if (randomElement[i].Item is not null && !randomElement[i].Item.NotMerchandise && randomElement[i].Item.Value < 10500)
+                {
+                    // Weights by duplication. An item under 250 goes in 4 times, under 1000 twice,
+                    // and under 10500 once. A 200-value item is four times as likely as a
+                    // 5000-value one.
+                    list.Add(randomElement[i].Item);
+                    if (randomElement[i].Item.Value < 1000)
+                    {
+                        list.Add(randomElement[i].Item);
+                        if (randomElement[i].Item.Value < 250)
+                        {
+                            list.Add(randomElement[i].Item);
+                            list.Add(randomElement[i].Item);
+                        }
+                    }
+                }
+            }
+            if (list.Count > 0)
+            {
+                int index = MBRandom.RandomInt(list.Count);
+                // A null modifier keeps the item at normal quality.
+                return new EquipmentElement(list[index], null);
+            }
+            // No eligible item gives an empty element.
+            return new EquipmentElement();
+        }
+    }
+}
