@@ -32,34 +32,34 @@ namespace OnlyNormalQualityLoot
     {
         public override EquipmentElement GetLootedItemFromTroop(CharacterObject character, float targetValue)
         {
-            Equipment randomElement = character.AllEquipments.GetRandomElement();
-            List<ItemObject> list = new List<ItemObject>();
+            Equipment equipment = character.AllEquipments.GetRandomElement();
+            List<ItemObject> items = new List<ItemObject>();
 
             // Checks equipment slots 0 to 11 of one randomly chosen equipment set.
             for (int i = 0; i < 12; i++)
             {
-                if (randomElement[i].Item is not null && !randomElement[i].Item.NotMerchandise && randomElement[i].Item.Value < 10500)
+                if (equipment[i].Item is not null && !equipment[i].Item.NotMerchandise && equipment[i].Item.Value < 10500)
                 {
                     // Weights by duplication. An item under 250 goes in 4 times, under 1000 twice,
                     // and under 10500 once. A 200-value item is four times as likely as a
                     // 5000-value one.
-                    list.Add(randomElement[i].Item);
-                    if (randomElement[i].Item.Value < 1000)
+                    items.Add(equipment[i].Item);
+                    if (equipment[i].Item.Value < 1000)
                     {
-                        list.Add(randomElement[i].Item);
-                        if (randomElement[i].Item.Value < 250)
+                        items.Add(equipment[i].Item);
+                        if (equipment[i].Item.Value < 250)
                         {
-                            list.Add(randomElement[i].Item);
-                            list.Add(randomElement[i].Item);
+                            items.Add(equipment[i].Item);
+                            items.Add(equipment[i].Item);
                         }
                     }
                 }
             }
-            if (list.Count > 0)
+            if (items.Count > 0)
             {
-                int index = MBRandom.RandomInt(list.Count);
+                int index = MBRandom.RandomInt(items.Count);
                 // A null modifier keeps the item at normal quality.
-                return new EquipmentElement(list[index], null);
+                return new EquipmentElement(items[index], null);
             }
             // No eligible item gives an empty element.
             return new EquipmentElement();
