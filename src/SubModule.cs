@@ -57,9 +57,8 @@ namespace OnlyNormalQualityLoot
             }
             if (items.Count > 0)
             {
-                int index = MBRandom.RandomInt(items.Count);
                 // A null modifier keeps the item at normal quality.
-                return new EquipmentElement(items[index], null);
+                return new EquipmentElement(items[MBRandom.RandomInt(items.Count)], null);
             }
             // No eligible item gives an empty element.
             return new EquipmentElement();
